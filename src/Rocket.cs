@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class Rocket : MonoBehaviour
 {
+    public Transform target;
+    public float MissileSpeed;
+    private Rigidbody2D rocketRigidbody;
+    private float turn, lastTurn;
+
     public Rocket()
     {
         turn = 2.5f;
