@@ -24,6 +24,7 @@ public partial class Rocket : MonoBehaviour
 
     void FixedUpdate()
     {
+        if (target == null) return;
         Quaternion rot = Quaternion.LookRotation(transform.position - target.position, Vector3.forward);
 
         // Zeroing x and y leaves only the z rotation, keeping the missile turning in the 2D plane.

@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: what src/ calls, and the engine's fixed step.
+// A stand-in for the Unity engine: what src/ calls.
 global using System.Numerics;
 namespace UnityEngine;
 
