@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Rocket : MonoBehaviour
+public class Rocket : MonoBehaviour
 {
     public Transform target;
     public float MissileSpeed;
