@@ -5,7 +5,7 @@ public class Rocket : MonoBehaviour
     public Transform target;
     public float MissileSpeed;
     private Rigidbody2D rocketRigidbody;
-    private float turn, lastTurn;
+    private float turn, turnGrowth;
 
     public Rocket()
     {
@@ -38,9 +38,9 @@ public class Rocket : MonoBehaviour
         if (turn < 40f)
         {
             // Acceleration grows with deltaTime squared, so with the fixed step of 0.02 s each
-            // tick adds 0.02 to lastTurn, and turn rises quadratically until it passes 40.
-            lastTurn += Time.deltaTime * Time.deltaTime * 50.0f;
-            turn += lastTurn;
+            // tick adds 0.02 to turnGrowth, and turn rises quadratically until it passes 40.
+            turnGrowth += Time.deltaTime * Time.deltaTime * 50.0f;
+            turn += turnGrowth;
         }
     }
 
