@@ -1,6 +1,5 @@
 #!/usr/bin/env dotnet
 #:include */*.cs
-#:property Nullable=disable
 // Plays the engine's part: a rocket at the origin homes on a target at (X, Y) tagged TAG until it explodes.
 using UnityEngine;
 
